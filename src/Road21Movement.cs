@@ -36,8 +36,7 @@ public class Road21Movement : MonoBehaviour {
 		}
 	
 		if(_ButtonScript.buttontrigger == true){
-			// Speed only decreases here, so the clamp at 2 below has no effect on its own.
-			speed = speed - 0.3f * Time.deltaTime;
+			speed = speed + 0.3f * Time.deltaTime;
 			
 			if(speed >= 2){
 				speed = 2;

@@ -37,8 +37,7 @@ public class Road22Movement : MonoBehaviour {
 		}
 	
 		if(_ButtonScript.buttontrigger == true){
-			// Speed only falls here, so the clamp at 2 never takes effect by itself.
-			speed = speed - 0.3f * Time.deltaTime;
+			speed = speed + 0.3f * Time.deltaTime;
 			
 			if(speed >= 2){
 				speed = 2;
