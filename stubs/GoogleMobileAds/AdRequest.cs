@@ -1,0 +1,7 @@
+// Stand-in for the ad service's AdRequest: a plain request, with no targeting.
+namespace GoogleMobileAds.Api
+{
+	public class AdRequest
+	{
+	}
+}
