@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using GoogleMobileAds.Common;
 using UnityEngine;
@@ -90,21 +89,8 @@ public class JobTests
 	[Fact]
 	public void Quit()
 	{
-		TextReader input = Console.In;
-		TextWriter output = Console.Out;
-		StringWriter printed = new StringWriter();
-		Console.SetIn(new StringReader("call startbutton startplay1\nframes 1\nkey Escape\nframes 5\nget carousel position\n"));
-		Console.SetOut(printed);
-		try
-		{
-			Program.Main();
-		}
-		finally
-		{
-			Console.SetIn(input);
-			Console.SetOut(output);
-		}
-		Assert.EndsWith("scene playermenu loaded\nquit\n", printed.ToString());
+		string printed = Program("call startbutton startplay1\nframes 1\nkey Escape\nframes 5\nget carousel position\n");
+		Assert.EndsWith("scene playermenu loaded\nquit\n", printed);
 		Engine.quit = false;
 	}
 
@@ -321,7 +307,10 @@ public class JobTests
 		dynamic[] moving = cars.Where(c => c.valy > -200).ToArray();
 		float[] valy = moving.Select(c => (float)c.valy).ToArray();
 		Assert.NotEmpty(moving);
+		float time = Get<timebar>("timebar").counter;
 		Frames(20);
+		Assert.Equal(time, Get<timebar>("timebar").counter);
+		Assert.Equal(0, Get<AudioSource>("player").volume);
 		Assert.Equal(val, road.val);
 		Assert.Equal(valy, moving.Select(c => (float)c.valy).ToArray());
 		Assert.Equal(5.8f, pause.transform.position.y);

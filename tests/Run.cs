@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -25,6 +26,27 @@ public static class Run
 		Engine.quit = false;
 		Engine.Tilt(0);
 		Engine.Load(scene);
+	}
+
+	// Runs the example with this input and returns what it printed.
+	public static string Program(string input)
+	{
+		TextReader keyboard = Console.In;
+		TextWriter screen = Console.Out;
+		StringWriter printed = new StringWriter();
+		Console.SetIn(new StringReader(input));
+		Console.SetOut(printed);
+		try
+		{
+			global::Program.Main();
+		}
+		finally
+		{
+			Console.SetIn(keyboard);
+			Console.SetOut(screen);
+			Engine.quit = false;
+		}
+		return printed.ToString();
 	}
 
 	public static T Get<T>(string name) where T : Component
