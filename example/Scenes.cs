@@ -19,11 +19,6 @@ public static class Scenes
 		return new GameObject(name).AddComponent<T>();
 	}
 
-	static Material Blank(string name)
-	{
-		return new Material(name);
-	}
-
 	static void Startup()
 	{
 		StartupScript start = Add<StartupScript>("startbutton");
@@ -53,17 +48,17 @@ public static class Scenes
 			bike.AddComponent<Renderer>();
 		}
 		bikecolorchange1 one = bikes[0].AddComponent<bikecolorchange1>();
-		one.material11 = Blank("bike1 colour1");
-		one.material21 = Blank("bike1 colour2");
-		one.material31 = Blank("bike1 colour3");
+		one.material11 = new Material("bike1 colour1");
+		one.material21 = new Material("bike1 colour2");
+		one.material31 = new Material("bike1 colour3");
 		bikecolrchange2 two = bikes[1].AddComponent<bikecolrchange2>();
-		two.material12 = Blank("bike2 colour1");
-		two.material22 = Blank("bike2 colour2");
-		two.material32 = Blank("bike2 colour3");
+		two.material12 = new Material("bike2 colour1");
+		two.material22 = new Material("bike2 colour2");
+		two.material32 = new Material("bike2 colour3");
 		bikecolorchange3 three = bikes[2].AddComponent<bikecolorchange3>();
-		three.material13 = Blank("bike3 colour1");
-		three.material23 = Blank("bike3 colour2");
-		three.material33 = Blank("bike3 colour3");
+		three.material13 = new Material("bike3 colour1");
+		three.material23 = new Material("bike3 colour2");
+		three.material33 = new Material("bike3 colour3");
 	}
 
 	static void Play()
@@ -74,23 +69,23 @@ public static class Scenes
 
 		GameObject road = new GameObject("road11");
 		Road11Movement road11 = road.AddComponent<Road11Movement>();
-		road.AddComponent<Renderer>().sharedMaterial = Blank("road");
+		road.AddComponent<Renderer>().sharedMaterial = new Material("road");
 		pathchange change = road.AddComponent<pathchange>();
 		change._Road11Movement = road11;
-		change.material1 = Blank("road1");
-		change.material2 = Blank("road2");
-		change.material3 = Blank("road3");
-		change.material4 = Blank("road4");
+		change.material1 = new Material("road1");
+		change.material2 = new Material("road2");
+		change.material3 = new Material("road3");
+		change.material4 = new Material("road4");
 
 		road = new GameObject("road12");
 		Road12Movement road12 = road.AddComponent<Road12Movement>();
-		road.AddComponent<Renderer>().sharedMaterial = Blank("road");
+		road.AddComponent<Renderer>().sharedMaterial = new Material("road");
 		pathchange1 change1 = road.AddComponent<pathchange1>();
 		change1._Road12Movement = road12;
-		change1.material1 = Blank("road1");
-		change1.material2 = Blank("road2");
-		change1.material3 = Blank("road3");
-		change1.material4 = Blank("road4");
+		change1.material1 = new Material("road1");
+		change1.material2 = new Material("road2");
+		change1.material3 = new Material("road3");
+		change1.material4 = new Material("road4");
 		road12._ButtonScript = button;
 		road12._Road11Movement = road11;
 		road12._Pause = pause;
@@ -171,11 +166,11 @@ public static class Scenes
 		car.AddComponent<BoxCollider>().size = new Vector3(2, 2, 4);
 		car.AddComponent<Renderer>();
 		changematerial paint = car.AddComponent<changematerial>();
-		paint.material1 = Blank("paint1");
-		paint.material2 = Blank("paint2");
-		paint.material3 = Blank("paint3");
-		paint.material4 = Blank("paint4");
-		paint.material5 = Blank("paint5");
+		paint.material1 = new Material("paint1");
+		paint.material2 = new Material("paint2");
+		paint.material3 = new Material("paint3");
+		paint.material4 = new Material("paint4");
+		paint.material5 = new Material("paint5");
 		paint.checker = true;
 		dynamic script = car.AddComponent<T>();
 		script._Road11Movement = road11;
