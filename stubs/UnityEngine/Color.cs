@@ -25,5 +25,10 @@ namespace UnityEngine
 		public static Color yellow { get { return new Color(1, 0.92f, 0.016f); } }
 
 		public static Color blue { get { return new Color(0, 0, 1); } }
+
+		public override string ToString()
+		{
+			return "(" + r + ", " + g + ", " + b + ")";
+		}
 	}
 }
