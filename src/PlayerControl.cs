@@ -49,6 +49,7 @@ public class PlayerControl : MonoBehaviour {
 		if (ButtonScript.playing == true)
 		{
 			CarAudio.enabled = true;
+			CarAudio1.enabled = true;
 
 			soundcound = _ButtonScript.acclerator;
 

@@ -20,8 +20,11 @@ public class bikecolorchange3 : MonoBehaviour {
 	{
 		if(color1.buttonselected == 1)
 		{
-			// The ad is requested on every frame while selection 1 or 3 holds, not once per click.
-			addscript.Instance.ShowInterstitial();
+			// The ad is requested once a choice; btnclick keeps the colour it was last requested for.
+			if(btnclick != 1)
+			{
+				addscript.Instance.ShowInterstitial();
+			}
 			
 			Material mat13 = material13;
 			renderer.sharedMaterial = mat13;
@@ -35,9 +38,14 @@ public class bikecolorchange3 : MonoBehaviour {
 		
 		if(color1.buttonselected == 3)
 		{
-			addscript.Instance.ShowInterstitial();
+			if(btnclick != 3)
+			{
+				addscript.Instance.ShowInterstitial();
+			}
 			Material mat33 = material33;
 			renderer.sharedMaterial = mat33;
 		}
+		
+		btnclick = color1.buttonselected;
 	}
 }

@@ -26,9 +26,12 @@ public class bikecolrchange2 : MonoBehaviour {
 		
 		if(color1.buttonselected == 2)
 		{
-			// Colour 2 requests an interstitial every frame while selected, and this script is the
-			// only one that does so for 2.
-			addscript.Instance.ShowInterstitial();
+			// Colour 2 requests an interstitial once a choice, and this script is the only one that
+			// does so for 2.
+			if(btnclick != 2)
+			{
+				addscript.Instance.ShowInterstitial();
+			}
 			Material mat22 = material22;
 			renderer.sharedMaterial = mat22;
 		}
@@ -38,5 +41,7 @@ public class bikecolrchange2 : MonoBehaviour {
 			Material mat32 = material32;
 			renderer.sharedMaterial = mat32;
 		}
+		
+		btnclick = color1.buttonselected;
 	}
 }

@@ -81,9 +81,18 @@ public class JobTests
 		}
 		Assert.Equal(shown + 1, InterstitialClient.shown);
 
+		// One ad a choice: loading a scene with the colour already chosen asks for none.
+		Engine.Load("playermenu");
+		Frames(2);
+		Assert.Equal(shown + 1, InterstitialClient.shown);
+		Get<color1>("colors").bike2color();
+		Frames(2);
+		Assert.Equal(shown + 2, InterstitialClient.shown);
+
 		Get<MenuStartPlay>("playbutton").startplay();
 		Frames(2);
-		Assert.Equal("bike2 colour3", Get<Renderer>("bike2").sharedMaterial.name);
+		Assert.Equal("bike2 colour2", Get<Renderer>("bike2").sharedMaterial.name);
+		Assert.Equal(shown + 2, InterstitialClient.shown);
 	}
 
 	[Fact]

@@ -23,6 +23,8 @@ public static class Run
 		BikeSelection.bikeposition = 0;
 		BikeSelection.counern = 0;
 		color1.buttonselected = 0;
+		bikecolrchange2.btnclick = 0;
+		bikecolorchange3.btnclick = 0;
 		Engine.quit = false;
 		Engine.Tilt(0);
 		Engine.Load(scene);
