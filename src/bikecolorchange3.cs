@@ -20,7 +20,7 @@ public class bikecolorchange3 : MonoBehaviour {
 	{
 		if(color1.buttonselected == 1)
 		{
-			// The ad is requested once a choice; btnclick keeps the colour it was last requested for.
+			// The ad is requested once a choice; btnclick keeps the colour seen on the last frame.
 			if(btnclick != 1)
 			{
 				addscript.Instance.ShowInterstitial();
